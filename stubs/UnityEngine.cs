@@ -19,7 +19,7 @@ public class GameObject
     public GameObject(string name, params Type[] types)
     {
         this.name = name;
-        components = Array.ConvertAll(types, t => Activator.CreateInstance(t));
+        components = Array.ConvertAll(types, Activator.CreateInstance);
         foreach (var c in components) if (c is MonoBehaviour m) m.gameObject = this;
     }
 
@@ -48,6 +48,8 @@ public static class Input
     public static bool GetKeyDown(KeyCode key) => keyDown == key;
     public static bool GetKeyUp(KeyCode key) => keyUp == key;
 }
+
+public static class Screen { public static int width = 1920, height = 1080; }
 
 public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
 

@@ -13,6 +13,8 @@ public class block : MonoBehaviour
     {   
         isPicked = false;
         rend = gameObject.GetComponent<SpriteRenderer>();
+        currBlockX = gameObject.transform.position.x * ScreenSize;
+        currBlockY = gameObject.transform.position.y * ScreenSize;
     }
     
     void Update()
@@ -22,8 +24,8 @@ public class block : MonoBehaviour
             QuitGame();
         }
 
-        mouseXDiff = Mathf.Abs((currBlockX - Input.mousePosition.x + 960f) / ScreenSize);
-        mouseYDiff = Mathf.Abs((currBlockY - Input.mousePosition.y + 540f) / ScreenSize);
+        mouseXDiff = Mathf.Abs((currBlockX - Input.mousePosition.x + Screen.width / 2f) / ScreenSize);
+        mouseYDiff = Mathf.Abs((currBlockY - Input.mousePosition.y + Screen.height / 2f) / ScreenSize);
 
         if (!isPicked) {
             if(mouseXDiff <= xExtra && mouseYDiff <= yExtra) {
